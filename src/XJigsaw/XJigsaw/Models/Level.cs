@@ -9,7 +9,7 @@ namespace XJigsaw.Models
         // The best time in which the player finished this level, in whole seconds; 0 while there is none.
         public int BestScore { get; set; }
 
-        public string FromatedName => $"{AppResources.XJigsaw_Jigsaw_PictureLevel} {ID}";
+        public string FormatedName => $"{AppResources.XJigsaw_Jigsaw_PictureLevel} {ID}";
 
         public string FormatedBestScore => BestScore == 0 ? "" : $"{BestScore / 3600:00}:{BestScore / 60 % 60:00}:{BestScore % 60:00}";
     }
